@@ -177,6 +177,52 @@ namespace DocViewerLib {
         [DispId(29)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int EnableCopyText(System.Int16 bEnable);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_DocumentLoadedEventHandler DocumentLoaded;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_DocumentClosedEventHandler DocumentClosed;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_AnnotCreatedEventHandler AnnotCreated;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_AnnotRemovedEventHandler AnnotRemoved;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_AnnotUpdatedEventHandler AnnotUpdated;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_PrintBeginEventHandler PrintBegin;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_PrintEndEventHandler PrintEnd;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_PrintProcessEventHandler PrintProcess;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_PrintErrorEventHandler PrintError;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_InitializatedEventHandler Initializated;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_PageChangedEventHandler PageChanged;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DDocViewerEvents_CustomCommandEventHandler CustomCommand;
+    }
+
+    /// <summary>
+    /// Coclass interface: declaring a variable of this type and calling new DocViewer() creates a
+    /// DocViewerClass through the CoClass attribute, with the methods and the events together.
+    /// </summary>
+    [ComImport()]
+    [Guid("56026F53-C18D-4E77-8268-D41B2E0DB3EE")]
+    [CoClass(typeof(DocViewerClass))]
+    public interface DocViewer : _DDocViewer, _DDocViewerEvents_Event {
     }
 
     /// <summary>
@@ -387,6 +433,40 @@ namespace DocViewerLib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(12)]
         void CustomCommand(System.Int16 nCommand);
+    }
+
+    /// <summary>
+    /// The events of _DDocViewerEvents as .NET events. The runtime creates the provider named in
+    /// ComEventInterface with the viewer object, and that provider advises a sink on the control.
+    /// </summary>
+    [ComEventInterface(typeof(_DDocViewerEvents), typeof(_DDocViewerEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DDocViewerEvents_Event {
+        
+        event _DDocViewerEvents_DocumentLoadedEventHandler DocumentLoaded;
+        
+        event _DDocViewerEvents_DocumentClosedEventHandler DocumentClosed;
+        
+        event _DDocViewerEvents_AnnotCreatedEventHandler AnnotCreated;
+        
+        event _DDocViewerEvents_AnnotRemovedEventHandler AnnotRemoved;
+        
+        event _DDocViewerEvents_AnnotUpdatedEventHandler AnnotUpdated;
+        
+        event _DDocViewerEvents_PrintBeginEventHandler PrintBegin;
+        
+        event _DDocViewerEvents_PrintEndEventHandler PrintEnd;
+        
+        event _DDocViewerEvents_PrintProcessEventHandler PrintProcess;
+        
+        event _DDocViewerEvents_PrintErrorEventHandler PrintError;
+        
+        event _DDocViewerEvents_InitializatedEventHandler Initializated;
+        
+        event _DDocViewerEvents_PageChangedEventHandler PageChanged;
+        
+        event _DDocViewerEvents_CustomCommandEventHandler CustomCommand;
     }
 
     /// <summary>
