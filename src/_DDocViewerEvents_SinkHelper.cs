@@ -47,27 +47,27 @@ public sealed class _DDocViewerEvents_SinkHelper : _DDocViewerEvents
         }
     }
 
-    public void AnnotCreated(short a, string b, string c)
+    public void AnnotCreated(short pageNumber, string annotId, string data)
     {
         if (m_AnnotCreatedDelegate != null)
         {
-            m_AnnotCreatedDelegate(a, b, c);
+            m_AnnotCreatedDelegate(pageNumber, annotId, data);
         }
     }
 
-    public void AnnotRemoved(short a, string b)
+    public void AnnotRemoved(short pageNumber, string annotId)
     {
         if (m_AnnotRemovedDelegate != null)
         {
-            m_AnnotRemovedDelegate(a, b);
+            m_AnnotRemovedDelegate(pageNumber, annotId);
         }
     }
 
-    public void AnnotUpdated(short a, string b, string c, string d)
+    public void AnnotUpdated(short pageNumber, string annotId, string oldData, string newData)
     {
         if (m_AnnotUpdatedDelegate != null)
         {
-            m_AnnotUpdatedDelegate(a, b, c, d);
+            m_AnnotUpdatedDelegate(pageNumber, annotId, oldData, newData);
         }
     }
 
@@ -87,19 +87,19 @@ public sealed class _DDocViewerEvents_SinkHelper : _DDocViewerEvents
         }
     }
 
-    public void PrintProcess(short a, short b)
+    public void PrintProcess(short current, short count)
     {
         if (m_PrintProcessDelegate != null)
         {
-            m_PrintProcessDelegate(a, b);
+            m_PrintProcessDelegate(current, count);
         }
     }
 
-    public void PrintError(string a)
+    public void PrintError(string error)
     {
         if (m_PrintErrorDelegate != null)
         {
-            m_PrintErrorDelegate(a);
+            m_PrintErrorDelegate(error);
         }
     }
 
@@ -111,19 +111,19 @@ public sealed class _DDocViewerEvents_SinkHelper : _DDocViewerEvents
         }
     }
 
-    public void PageChanged(short a, short b)
+    public void PageChanged(short oldNumber, short newNumber)
     {
         if (m_PageChangedDelegate != null)
         {
-            m_PageChangedDelegate(a, b);
+            m_PageChangedDelegate(oldNumber, newNumber);
         }
     }
 
-    public void CustomCommand(short a)
+    public void CustomCommand(short nCommand)
     {
         if (m_CustomCommandDelegate != null)
         {
-            m_CustomCommandDelegate(a);
+            m_CustomCommandDelegate(nCommand);
         }
     }
 
